@@ -33,6 +33,7 @@ public class SprocBaseTests
     {
         var sproc = new Sproc();
         Parallel.For(0, 100, i => sproc.Params["@p" + i] = i);
+        Assert.True(sproc.Params.IsSynchronized);
         var seen = 0;
         lock (sproc.Params.SyncRoot)
         {
