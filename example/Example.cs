@@ -1,6 +1,5 @@
 #:package Microsoft.Data.Sqlite@10.0.0
 #:project ../src/SprocBase.csproj
-using System.Collections;
 using AutoSproc;
 using Microsoft.Data.Sqlite;
 
@@ -20,9 +19,8 @@ class ArgsSproc : SprocBase
 
     public void Print()
     {
-        lock (_htParams.SyncRoot)
-            foreach (DictionaryEntry entry in _htParams)
-                System.Console.WriteLine($"{entry.Key} = {entry.Value}");
+        for (int i = 0; i < _htParams.Count; i++)
+            System.Console.WriteLine($"@p{i} = {_htParams["@p" + i]}");
         System.Console.WriteLine($"AutoClose: {AutoClose}");
     }
 }
